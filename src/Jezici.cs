@@ -67,7 +67,7 @@ public class Jezici : MonoBehaviour
 	public static bool IsOnline()
 	{
 		bool result = true;
-		if (Application.internetReachability != NetworkReachability.NotReachable)
+		if (Application.internetReachability == NetworkReachability.NotReachable)
 		{
 			result = false;
 		}
@@ -107,7 +107,7 @@ public class Jezici : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("irec" + i, 0);
 				PlayerPrefs.SetInt("nrec" + i, 0);
-				PlayerPrefs.SetInt("orec", 0);
+				PlayerPrefs.SetInt("orec" + i, 0);
 			}
 			IzabranihRecepata[i] = PlayerPrefs.GetInt("irec" + i);
 			NapravljenihRecepata[i] = PlayerPrefs.GetInt("nrec" + i);
@@ -228,11 +228,11 @@ public class Jezici : MonoBehaviour
 				PlayerPrefs.SetInt("nrec" + j, NapravljenihRecepata[j]);
 				if (OtkljucaneTorte[j])
 				{
-					PlayerPrefs.SetInt("orec", 1);
+					PlayerPrefs.SetInt("orec" + j, 1);
 				}
 				else
 				{
-					PlayerPrefs.SetInt("orec", 0);
+					PlayerPrefs.SetInt("orec" + j, 0);
 				}
 			}
 		}

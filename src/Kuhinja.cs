@@ -226,6 +226,13 @@ public class Kuhinja : MonoBehaviour {
     }
 
     /// <summary>
+    /// Jezici sends this after a purchase has unlocked the next cake, so its padlock goes at once.
+    /// </summary>
+    void KupioKartu_fin() {
+        PodesiKatancice();
+    }
+
+    /// <summary>
     /// Time-out sequence: darken, swap to the "istekloVreme" texture and lighten, show the witch
     /// for 2 s, show an interstitial, and after 1.5 s show the replay button.
     /// </summary>

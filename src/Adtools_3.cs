@@ -3,7 +3,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.Security.Policy;
 using System;
 
-public class AD_tools2 : MonoBehaviour {
+public class Adtools_3 : MonoBehaviour {
 
   
     public static bool prikazan_splash_intetstitial = false;
@@ -31,6 +31,9 @@ public class AD_tools2 : MonoBehaviour {
     public static bool reklamaUToku = false;
 
     private static bool tmprevVideo;
+
+    public static bool imaRewardVideo = false;
+    public static bool odgledanVideo = false;
     
 
     void Start(){
@@ -40,14 +43,49 @@ public class AD_tools2 : MonoBehaviour {
 
     public static void showInterstitial(String lokacija)
     {
-          
+        PozoviAktivnost("showInterstitial", lokacija);
+    }
 
+    public static void ShowBanner()
+    {
+        PozoviAktivnost("ShowBanner");
+    }
 
+    public static void HideBanner()
+    {
+        PozoviAktivnost("HideBanner");
+    }
+
+    public static void DaLiImaVideo()
+    {
+        PozoviAktivnost("DaLiImaVideo");
+    }
+
+    public static void PrikaziRewardVideo()
+    {
+        PozoviAktivnost("PrikaziRewardVideo");
+    }
+
+    /// <summary>
+    /// The ad networks are reached through the Android activity, as FlurryReklame reaches Flurry.
+    /// </summary>
+    static void PozoviAktivnost(string metod, params object[] argumenti)
+    {
+        if (!Application.isEditor)
+        {
+            using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+            {
+                using (AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+                {
+                    jo.Call(metod, argumenti);
+                }
+            }
+        }
     }
 
     public void NagradiOdgledanVideo(bool Success)
     {
-       
+        odgledanVideo = Success;
     }
 
 
@@ -56,11 +94,11 @@ public class AD_tools2 : MonoBehaviour {
         Debug.Log("-----> OnAdAvailabilityChange:" + zoneIdChanged + ":" + available.ToString());
         if (available == true && "videoRevard"==zoneIdChanged)
         {
-            
+            imaRewardVideo = true;
         }
         else
         {
-            
+            imaRewardVideo = false;
         }
     }
 
@@ -123,7 +161,7 @@ public class AD_tools2 : MonoBehaviour {
                 if (iCounterCBLogicPU % 2 == 0)
                 {
                     Debug.Log("Chartboost - OnResume");
-                    AD_tools2.showInterstitial("OnResume");
+                    Adtools_3.showInterstitial("OnResume");
                 }
         }
         else
