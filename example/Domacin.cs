@@ -64,7 +64,7 @@ public class Domacin
         Input.Mis(ekran, true, true);
         Kadrovi(1);
         Input.Mis(ekran, false, false);
-        Kadrovi(1);
+        Kadrovi(2);
     }
 
     /// <summary>Runs one command and returns the lines it printed.</summary>
@@ -112,6 +112,7 @@ public class Domacin
             case "gui":
                 List<GUI.Element> nacrtano = GUI.Nacrtano;
                 List<GUI.Element> dugmad = nacrtano.Where(e => e.dugme).ToList();
+                if (r.Length > 1 && int.Parse(r[1]) >= dugmad.Count) { Pisi("Nema dugmeta " + r[1]); break; }
                 if (r.Length > 1)
                 {
                     Rect b = dugmad[int.Parse(r[1])].rect;

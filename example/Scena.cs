@@ -129,7 +129,7 @@ public static class Scena
             GameObject[] slojevi = new GameObject[7];
             for (int k = 0; k < 7; k++)
             {
-                slojevi[k] = O("Sloj" + (k + 1), torteC[j], 0, 0, 0, 1, 1, 1, false);
+                slojevi[k] = O("Delovi" + (k + 1), torteC[j], 0, 0, 0, 1, 1, 1, false);
                 dugmici[k] = new GameObject[broj[k]];
                 for (int n = 0; n < broj[k]; n++)
                 {
