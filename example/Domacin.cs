@@ -112,10 +112,11 @@ public class Domacin
             case "gui":
                 List<GUI.Element> nacrtano = GUI.Nacrtano;
                 List<GUI.Element> dugmad = nacrtano.Where(e => e.dugme).ToList();
-                if (r.Length > 1 && int.Parse(r[1]) >= dugmad.Count) { Pisi("Nema dugmeta " + r[1]); break; }
                 if (r.Length > 1)
                 {
-                    Rect b = dugmad[int.Parse(r[1])].rect;
+                    int n = int.Parse(r[1]);
+                    if (n >= dugmad.Count) { Pisi("Nema dugmeta " + r[1]); break; }
+                    Rect b = dugmad[n].rect;
                     Klik(new Vector3(b.x + b.width / 2, Screen.height - b.y - b.height / 2, 0));
                     break;
                 }

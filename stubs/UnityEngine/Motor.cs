@@ -103,7 +103,7 @@ namespace UnityEngine
         static void Probudi(MonoBehaviour m)
         {
             if (!m.probudjen) { m.probudjen = true; m.Pozovi("Awake"); }
-            if (m.enabled && m.go.activeInHierarchy && !m.unisten) m.Pozovi("OnEnable");
+            if (Radi(m)) m.Pozovi("OnEnable");
         }
 
         /// <summary>Awake and OnEnable, or OnDisable with its coroutines stopped, down the hierarchy.</summary>
@@ -148,7 +148,7 @@ namespace UnityEngine
         public static void Pauza(bool pauza)
         {
             foreach (MonoBehaviour m in skripte.ToList())
-                if (m.enabled && m.go.activeInHierarchy && !m.unisten) m.Pozovi("OnApplicationPause", pauza);
+                if (Radi(m)) m.Pozovi("OnApplicationPause", pauza);
         }
 
         internal static void Greska(Exception e)
@@ -183,9 +183,13 @@ namespace UnityEngine
             korutine.RemoveAll(x => !x.zivi || x.vlasnik.unisten);
         }
 
-        static IEnumerable<MonoBehaviour> Aktivne()
+        static bool Radi(MonoBehaviour m) { return !m.unisten && m.enabled && m.go.activeInHierarchy; }
+
+        /// <summary>Calls a message on each started behaviour that is still running when its turn comes.</summary>
+        static void Svima(string metod)
         {
-            return skripte.Where(m => !m.unisten && m.enabled && m.go.activeInHierarchy).ToList();
+            foreach (MonoBehaviour m in skripte.ToList())
+                if (m.startovan && Radi(m)) m.Pozovi(metod);
         }
 
         /// <summary>One frame of the player loop.</summary>
@@ -193,16 +197,13 @@ namespace UnityEngine
         {
             BrojKadra++;
             Time.Napreduj(VremeKadra);
-            foreach (MonoBehaviour m in Aktivne())
-                if (!m.startovan && !m.unisten && m.go.activeInHierarchy) { m.startovan = true; m.Pozovi("Start"); }
-            foreach (MonoBehaviour m in Aktivne())
-                if (m.startovan && !m.unisten && m.enabled && m.go.activeInHierarchy) m.Pozovi("Update");
+            foreach (MonoBehaviour m in skripte.ToList())
+                if (!m.startovan && Radi(m)) { m.startovan = true; m.Pozovi("Start"); }
+            Svima("Update");
             Korutine(c => c.kadar < BrojKadra && !(c.ceka is WaitForEndOfFrame) && (!(c.ceka is WaitForSeconds) || Time.time >= c.vreme));
-            foreach (MonoBehaviour m in Aktivne())
-                if (m.startovan && !m.unisten && m.go.activeInHierarchy) m.Pozovi("LateUpdate");
+            Svima("LateUpdate");
             GUI.Pocni();
-            foreach (MonoBehaviour m in Aktivne())
-                if (m.startovan && !m.unisten && m.go.activeInHierarchy) m.Pozovi("OnGUI");
+            Svima("OnGUI");
             Korutine(c => c.ceka is WaitForEndOfFrame);
             foreach (Object o in zaUnistenje.ToList()) Unisti(o);
             zaUnistenje.Clear();
