@@ -517,6 +517,7 @@ public class GUIBtn : MonoBehaviour
 						else
 						{
 							MenuPloca[3].GetComponent<Renderer>().material.mainTexture = pausePlay;
+							Time.timeScale = 1;
 							StartCoroutine(Pauziraj());
 						}
 					}

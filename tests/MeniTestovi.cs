@@ -26,8 +26,9 @@ public class MeniTestovi : Igra
     {
         K("gui 0", "tap MenuPloca4");
         Assert.Equal("Dugmici/pausePlay", Tekstura("MenuPloca4"));
-        K("gui 0", "gui 0", "wait 0.2");
+        K("wait 0.2");
         Assert.Equal(0f, Time.timeScale);
+        Assert.Contains("button 1: Dugmici/menuPlay", K("gui"));
         K("gui 1");
         Assert.Equal(1f, Time.timeScale);
         Assert.Equal("Dugmici/pauseStop", Tekstura("MenuPloca4"));
