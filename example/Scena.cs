@@ -2,7 +2,8 @@
 // GetChild of the game's scripts names, with the components the code asks of it, each script where
 // its own code needs it, and the fields the scripts read, wired. Art is blank placeholders.
 // The camera sits at (4, 0, 0), orthographic size 25; each button is the nearest collider at its
-// centre while it is meant to be tapped (smaller z is nearer).
+// centre while it is meant to be tapped (smaller z is nearer). Background's collider, at z 20.2, covers
+// what the code hides by pushing it back.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -76,7 +77,7 @@ public static class Scena
         GameObject goDeoZida = O("goDeoZida", false, R);
 
         // Kitchen
-        GameObject background = O("Background", null, 4, 0, 30, 88, 50, 0.1f, false, R, A);
+        GameObject background = O("Background", null, 4, 0, 20.2f, 88, 50, 0.1f, false, R, A, C);
         GameObject goRecepti = O("goRecepti", null, 0, 0, 19.82f, 1, 1, 1, false, A);
         GameObject[] recepti = Enumerable.Range(0, 6).Select(i => O("Recept" + (i + 1), goRecepti, -22 + 10 * i, 14, 0, 8, 6, 0.1f, true, R, C)).ToArray();
         GameObject[] katanac = Enumerable.Range(0, 6).Select(i => O("Katanac" + (i + 1), goRecepti, -22 + 10 * i, 14, -0.5f, 3, 3, 0.1f, true, R)).ToArray();
@@ -110,13 +111,13 @@ public static class Scena
         GameObject goMenu = O("Menu", false);
         GameObject[] menu = Enumerable.Range(0, 7).Select(k => O("Sloj" + (k + 1), goMenu, -36, 17 - 3.8f * k, 12, 5, 3, 0.1f, true, R, C, P)).ToArray();
         GameObject goMenu2 = O("Menu2", null, 28, 2, 11, 1, 1, 1, false, R);
-        GameObject[] menu2 = { O("Menu2Zatvori", goMenu2, -9, 13, -0.5f, 3, 3, 0.1f, true, R, C), O("Menu2Slika", goMenu2, 0, 13, -0.2f, 8, 3, 0.1f, true, R) };
+        GameObject[] menu2 = { O("Menu2Zatvori", goMenu2, -9, 19, -0.5f, 3, 3, 0.1f, true, R, C), O("Menu2Slika", goMenu2, 0, 13, -0.2f, 8, 3, 0.1f, true, R) };
         GameObject polLeva = O("PolicaLeva", null, -36, -17, 9, 8, 12, 1, false, R);
         GameObject polDesna = O("PolicaDesna", null, 44, -17, 9, 8, 12, 1, false, R);
         GameObject[] leva = Enumerable.Range(0, 4).Select(i => O("L" + (i + 1), polLeva, 0, 0.375f - 0.25f * i, -0.5f, 0.75f, 0.2f, 0.1f, true, R, C)).ToArray();
         GameObject[] desna = Enumerable.Range(0, 4).Select(i => O("D" + (i + 1), polDesna, 0, 0.375f - 0.25f * i, -0.5f, 0.75f, 0.2f, 0.1f, true, R, C)).ToArray();
         GameObject money = O("Money", null, 44, -5, 9, 6, 3, 1, false, R);
-        GameObject slikaNaPolici = O("SlikaNaPolici", false, R);
+        GameObject slikaNaPolici = O("SlikaNaPolici", true, R);
 
         MenuKuhinja menuKuhinja = goMenu.AddComponent<MenuKuhinja>();
         GameObject[] torteC = new GameObject[6];
@@ -169,7 +170,7 @@ public static class Scena
         GameObject goMenuPloca = O("goMenuPloca", null, 3.5f, 0, 13, 4.5f, 1, 2, false);
         GameObject[] menuPloca = Enumerable.Range(0, 7).Select(i => O("MenuPloca" + (i + 1), goMenuPloca, (-18 + 6 * i) / 4.5f, -8, -1, 1, 4, 0.1f, true, R, C)).ToArray();
         GameObject menuZastave = O("MenuZastave", null, 4, 0, 12.61f, 6, 1, 4, false);
-        O("Zatvori", menuZastave, 0, 14, -0.5f, 0.5f, 3, 0.1f, true, R, C);
+        O("Zatvori", menuZastave, 0, 20, -0.5f, 0.5f, 3, 0.1f, true, R, C);
         GameObject[] zastave = Enumerable.Range(0, 25).Select(i => O("Zastava" + (i + 1), menuZastave, 1.2f * (i % 5 - 2), 8 - 4 * (i / 5), -0.5f, 1, 3, 0.1f, true, R, C)).ToArray();
         GameObject menuExit = O("MenuExit", null, 4.93f, 4.75f, 14.2f, 2, 1, 2, false, R);
         O("YesExit", menuExit, -3, 0, -1, 2, 3, 0.1f, true, R, C);

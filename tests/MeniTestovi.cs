@@ -59,6 +59,10 @@ public class MeniTestovi : Igra
         Assert.False(Aktivan("MenuZastave"));
         Assert.Equal("Sautez", Tekst("SkipTekst"));
         Assert.Equal("Partager", Tekst("Prevod7"));
+        K("gui 0", "tap MenuPloca6", "tap Zatvori");
+        Assert.False(Aktivan("MenuZastave"));
+        Assert.False(Aktivan("pitalicaVideo"));
+        Assert.False(Aktivan("goPrazno"));
         Pokreni();
         K("wait 0.5");
         Assert.Equal("Sautez", Tekst("SkipTekst"));

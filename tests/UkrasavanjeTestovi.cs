@@ -71,6 +71,8 @@ public class UkrasavanjeTestovi : Igra
     public void Postavljanje_TapNaPlocuStavljaIzabraniUkras()
     {
         Ispeci(1);
+        Assert.DoesNotContain("Kliknuto na tortu", K("tap Recept1"));
+        Assert.False(Aktivan("goPrazno"));
         K("tap Ploca");
         Assert.Empty(UkrasiNaTorti());
         Ukrasi(1);
@@ -130,5 +132,7 @@ public class UkrasavanjeTestovi : Igra
         Assert.True(Aktivan("Menu2"));
         K("tap Menu2Zatvori");
         Assert.False(Aktivan("Menu2"));
+        Assert.False(Aktivan("pitalicaVideo"));
+        Assert.False(Aktivan("goPrazno"));
     }
 }
