@@ -447,7 +447,7 @@ public class GUIBtn : MonoBehaviour
 					MenuZastave.SetActive(false);
 					showMoreJezik = false;
 					Time.timeScale = 1;
-					AudioListener.volume = 0.9f;
+					if(soundOn) AudioListener.volume = 0.9f;
 					
 					StartCoroutine(UpaliPlanePocetak());
 				}
@@ -463,7 +463,7 @@ public class GUIBtn : MonoBehaviour
 						Jezici.SnimiJezik(i);
 						showMoreJezik = false;
 						Time.timeScale = 1;
-						AudioListener.volume = 0.9f;
+						if(soundOn) AudioListener.volume = 0.9f;
 						
 						StartCoroutine(UpaliPlanePocetak());
 					}
@@ -481,7 +481,7 @@ public class GUIBtn : MonoBehaviour
 			if (hit.transform == MenuExit.transform.Find("NoExit").transform)
 			{
 				MenuExit.SetActive(false);
-				Recetp5.GetComponent<BoxCollider>().enabled = false;
+				Recetp5.GetComponent<BoxCollider>().enabled = true;
 			}
 		}
 		
@@ -513,6 +513,7 @@ public class GUIBtn : MonoBehaviour
 							MenuPloca[3].GetComponent<Renderer>().material.mainTexture = pauseStop;
 	                        sysPAUSED = false;
 							Time.timeScale = 1;
+							if(soundOn) AudioListener.volume = 0.9f;
 						}
 						else
 						{
@@ -524,7 +525,7 @@ public class GUIBtn : MonoBehaviour
 					if (hit.transform == MenuPloca[1].transform)
 					{
 						Time.timeScale = 1;
-						AudioListener.volume = 0.9f;
+						if(soundOn) AudioListener.volume = 0.9f;
 						showMoreGui = false;	
 						Adtools_3.HideBanner();
 						// The restart runs on the next Update through the "PlayAgain" command, not
@@ -712,7 +713,7 @@ public class GUIBtn : MonoBehaviour
 				else
 				{
 					Time.timeScale = 1;
-					AudioListener.volume = 0.9f;
+					if(soundOn) AudioListener.volume = 0.9f;
 					MenuPloca[3].GetComponent<Renderer>().material.mainTexture = pauseStop;
 				}
 			}

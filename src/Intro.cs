@@ -73,7 +73,8 @@ public class Intro : MonoBehaviour {
         
         yield return new WaitForSeconds(1f);
         
-        timStart = true;
+        // A skip before this point has already ended the intro, so the timer does not start again.
+        timStart = !istekloVreme;
         timSt = Time.time;
     }
 
@@ -89,7 +90,7 @@ public class Intro : MonoBehaviour {
         // fading story lines.
         if (Jezici.idJezik != 19) {
             for (int i = 0; i < 4; i++) {
-                if (prikazi_text) {
+                if (prikazi_text && !istekloVreme) {
                     storyTekst = PrevodText[i].text;
                 } else {
                     storyTekst = string.Empty;
@@ -300,7 +301,8 @@ public class Intro : MonoBehaviour {
                     mustSkip = false;
                     // Pushing timSt 100 seconds into the past makes timTr exceed timEnd (40) on
                     // this same frame, so the normal end-of-intro path in Update runs instead of a
-                    // separate skip path.
+                    // separate skip path, even before PauzaPreIntroa has started the timer.
+                    timStart = true;
                     timSt = Time.time - 100f;
                     // A start time far in the past ends any running fade loop in PrikaziTekst on
                     // its next check.
@@ -331,8 +333,8 @@ public class Intro : MonoBehaviour {
         }
 
         timTr = Time.time - timSt;
-        // timStart is set only after PauzaPreIntroa's one-second wait, so the scroll and the
-        // 40-second timer begin after that delay.
+        // timStart is set after PauzaPreIntroa's one-second wait, so the scroll and the 40-second
+        // timer begin after that delay; a skip sets it at once.
         if (timStart){
             if (timTr >= timEnd) {
                 // istekloVreme latches, so PauzaPosleIntroa starts only once even though timTr

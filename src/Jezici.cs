@@ -312,6 +312,7 @@ public class Jezici : MonoBehaviour
 		Texture mainTexture = Resources.Load("Dugmici/DugmiciPrazni/empty") as Texture;
 		this.TexturePrevod[0].GetComponent<Renderer>().material.mainTexture = mainTexture;
 		this.TexturePrevod[1].GetComponent<Renderer>().material.mainTexture = mainTexture;
+		this.TexturePrevod[2].GetComponent<Renderer>().material.mainTexture = mainTexture;
 		mainTexture = (Resources.Load("Dugmici/DugmiciPrazni/empty-big") as Texture);
 		this.TexturePrevod[3].GetComponent<Renderer>().material.mainTexture = mainTexture;
 		mainTexture = (Resources.Load("Dugmici/DugmiciPrazni/DugmeZadnje") as Texture);

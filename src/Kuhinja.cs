@@ -234,7 +234,7 @@ public class Kuhinja : MonoBehaviour {
 
     /// <summary>
     /// Time-out sequence: darken, swap to the "istekloVreme" texture and lighten, show the witch
-    /// for 2 s, show an interstitial, and after 1.5 s show the replay button.
+    /// for 2 s and fade her out, show an interstitial, and after 1.5 s show the replay button.
     /// </summary>
     private IEnumerator ZameniPozadinu() {
         Background.GetComponent<Animation>().Play("ZatamniPozadinu");
@@ -258,6 +258,7 @@ public class Kuhinja : MonoBehaviour {
         yield return new WaitForSeconds(2);
 
         Vestica.GetComponent<Animation>().Play("ZatamniVesticu");
+        yield return new WaitForSeconds(Vestica.GetComponent<Animation>()["ZatamniVesticu"].length);
         Vestica.SetActive(false);
         za_vesticu.Stop();
         Adtools_3.showInterstitial("Ulaz");

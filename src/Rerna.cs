@@ -105,8 +105,10 @@ public class Rerna : MonoBehaviour {
 			Stanje = 1;
 		}
 		
-		if (Stanje == 2)
+		// Pokrenuto stays set while the one baking coroutine runs; it sets Stanje 3 at its end.
+		if (Stanje == 2 && !Pokrenuto)
 		{
+			Pokrenuto = true;
 			dugmeRernaKraj.Play();
 			StartCoroutine(updateTiling(2));
 		}

@@ -43,7 +43,8 @@ public class SinaJaje : MonoBehaviour {
 	IEnumerator PauzaSljokice(float sec) {
 		
 		yield return new WaitForSeconds(sec); 
-		CrtajSljokice();
+		// A tap in the meantime has moved the egg on and stopped the sparkles.
+		if (Stanje == 2) CrtajSljokice();
 		
 	}
 	

@@ -41,7 +41,8 @@ public class SinaSecer : MonoBehaviour {
 	IEnumerator PauzaSljokice(float sec) {
 		
 		yield return new WaitForSeconds(sec); 
-		CrtajSljokice();
+		// A tap in the meantime has moved the sugar on and stopped the sparkles.
+		if (Stanje == 2) CrtajSljokice();
 		
 	}
 	
@@ -94,8 +95,6 @@ public class SinaSecer : MonoBehaviour {
 			if(Pokrenuto == false){
 				
 				Prazno[3].GetComponent<Animation>().Play ("SecerSkaceNaP"); 
-				// If a tap in state 2 comes within 0.1 s, Stop runs before this delayed Play, and
-				// the sparkles then start after the sugar has moved.
 				StartCoroutine(PauzaSljokice(0.1f)); 
 				Stanje = 2;
 				

@@ -39,7 +39,7 @@ public class Sound : MonoBehaviour {
 					} 
 					else
 					{
-						AudioListener.volume=100;
+						AudioListener.volume=1;
 						Dugmici[0].GetComponent<Renderer>().material.mainTexture = soundOntex;
 						soundOn = true;
 					} 

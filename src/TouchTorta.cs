@@ -221,15 +221,15 @@ public class TouchTorta : MonoBehaviour {
     	if (RemCom == "zoomin") {
     	RemCom = "";
     		// SelDeo stays -1 until a decoration is selected, so grabbedLastValid is not used
-    		// before that.
-    		if (SelDeo > -1) {
+    		// before that, nor after an undo has destroyed it.
+    		if (SelDeo > -1 && grabbedLastValid) {
     			grabbedLastValid.localScale = new Vector3(grabbedLastValid.localScale.x+0.01f, grabbedLastValid.localScale.y+0.01f, grabbedLastValid.localScale.z+0.01f);
     		}
     	}	
     	
     	if (RemCom == "zoomout") {
     	RemCom = "";
-    		if (SelDeo > -1) {
+    		if (SelDeo > -1 && grabbedLastValid) {
     			// Abs keeps the scale from going negative, which would mirror the object, once it
     			// drops below 0.01.
     			grabbedLastValid.localScale = new Vector3(Mathf.Abs(grabbedLastValid.localScale.x-0.01f), Mathf.Abs(grabbedLastValid.localScale.y-0.01f), Mathf.Abs(grabbedLastValid.localScale.z-0.01f));
@@ -287,15 +287,14 @@ public class TouchTorta : MonoBehaviour {
 			
 		}
        	
-       	// "undo" removes one piece and leaves "undo2", so on the next frame a second piece is
-       	// removed; one undo command takes two entries.
+       	// "undo" removes one piece, the one placement that each entry stands for.
        	if(RemCom == "undo2") {
        		RemCom = "";
         	Unisti();
        	} 
     
     	if(RemCom == "undo") {
-    		RemCom = "undo2";	
+    		RemCom = "";	
         	Unisti();
     	}
     

@@ -22,6 +22,7 @@ public class ZadnjiMenu : MonoBehaviour {
   	public GameObject VilaAnimacija, OblakZvezdicaVila;
   	
   	private int autoclick_vila ;
+  	private Coroutine vilaAutoclick;
   	
 	byte[] screenshot;
 	private string imefajla = "";
@@ -63,7 +64,7 @@ public class ZadnjiMenu : MonoBehaviour {
 
 		// Crops a 4-pixel border on each side, so a 1080x1920 screen gives a 1072x1912 texture.
 		Texture2D tex = new Texture2D(width-8, height-8, TextureFormat.RGB24, false);
-		tex.ReadPixels(new Rect(4f, 4f, width - 4f, height - 4f), 0, 0);
+		tex.ReadPixels(new Rect(4f, 4f, width - 8f, height - 8f), 0, 0);
 		yield return null;
 		yield return null;
 	
@@ -116,8 +117,8 @@ public class ZadnjiMenu : MonoBehaviour {
 	IEnumerator NacrtajDugme() {   	
     	for(int i=0; i < 5; i++){
 	   		yield return new WaitForSeconds(0.3f);
-	   		dugmici[i].GetComponent<Animation>().Play("ZadnjeDugme");
    			dugmici[i].SetActive(true);
+	   		dugmici[i].GetComponent<Animation>().Play("ZadnjeDugme");
    			dugmiciZvezdice[i].SetActive(true);
     	}
 	}
@@ -200,7 +201,8 @@ public class ZadnjiMenu : MonoBehaviour {
     		StartCoroutine(Slika());
 
     		StartCoroutine(SlikaCekaj());
-			StartCoroutine(VilaAutoclick());
+			autoclick_vila = 0;
+			vilaAutoclick = StartCoroutine(VilaAutoclick());
 			
 			// Created before any save so WriteAllBytes does not fail on a missing folder.
 			if (!System.IO.Directory.Exists(Application.persistentDataPath + putanjaf)){
@@ -212,6 +214,11 @@ public class ZadnjiMenu : MonoBehaviour {
 			Ray rayO = kamera.ScreenPointToRay (Input.mousePosition);
 			RaycastHit hitO;
 			if(Physics.Raycast(rayO,out hitO)){
+				// A tap counts the 20 seconds of VilaAutoclick again, unless the fairy has begun.
+				if (autoclick_vila == 0) {
+					StopCoroutine(vilaAutoclick);
+					vilaAutoclick = StartCoroutine(VilaAutoclick());
+				}
 				// dugmici must hold at least 5 entries; indexes 0 to 4 map to the five actions.
 				if(hitO.transform == dugmici[0].transform) {
 					StartCoroutine(Dogadjaj("30", "SaveToSD")); 

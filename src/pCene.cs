@@ -61,10 +61,12 @@ public class pCene : MonoBehaviour {
 
 
     IEnumerator ieUgasi() {
+        // Takes down this call's tag only, so a newer tag keeps its full 1.5 s.
+        GameObject cena = NoviObjekat;
         yield return new WaitForSeconds(1.5f);
-        Destroy(NoviObjekat);
+        Destroy(cena);
 
-        scriptNames.Remove(this);
+        if (!enabled) scriptNames.Remove(this);
     }
 
     private void OnEnable()

@@ -43,7 +43,7 @@ public class KomponenteTestovi : Igra
         Assert.Equal(0f, AudioListener.volume);
         Assert.Equal("soundOff", Tekstura("Zvuk"));
         K("tap Zvuk");
-        Assert.Equal(100f, AudioListener.volume);
+        Assert.Equal(1f, AudioListener.volume);
         Assert.Equal("soundOn", Tekstura("Zvuk"));
         Assert.Contains("URL: http://unity3d.com/", K("tap Vise"));
     }

@@ -54,6 +54,8 @@ public class KuhinjaTestovi : Igra
         BezStrelica();
         UKuhinju();
         Ispeci(1);
+        K("wait 3");
+        Assert.Equal(5, Rerna.Stanje);
         Assert.False(Aktivan("goPrazno"));
         Assert.True(Aktivan("Menu"));
         Assert.True(Aktivan("Ploca"));
@@ -103,7 +105,7 @@ public class KuhinjaTestovi : Igra
         Assert.True(Aktivan("Vestica"));
         Assert.Equal("istekloVreme", Tekstura("Background"));
         Assert.False(Aktivan("goPrazno"));
-        ispis += K("wait 4");
+        ispis += K("wait 5");
         Assert.Contains("Android: showInterstitial(Ulaz)", ispis);
         K("tap StartAgainVestica", "wait 0.5");
         Assert.False(Aktivan("StartAgainVestica"));

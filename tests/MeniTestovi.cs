@@ -33,6 +33,9 @@ public class MeniTestovi : Igra
         Assert.Equal(1f, Time.timeScale);
         Assert.Equal("Dugmici/pauseStop", Tekstura("MenuPloca4"));
         Assert.Contains("Nema dugmeta 1", K("gui 1"));
+        K("gui 0", "tap MenuPloca4", "wait 0.2", "gui 0", "tap MenuPloca4");
+        Assert.Equal(1f, Time.timeScale);
+        Assert.Equal(0.9f, AudioListener.volume);
     }
 
     [Fact]

@@ -48,6 +48,15 @@ public class PocetakTestovi : Igra
     }
 
     [Fact]
+    public void Skip_TokomPriceSledeciRedSeNePojavljuje()
+    {
+        K("tap PlanePocetak", "wait 0.5", "tap PlayBtn", "wait 13", "tap SkipBtn", "wait 2");
+        Assert.DoesNotContain("label: " + Tekst("Prevod10"), K("gui"));
+        K("wait 2");
+        Assert.True(Aktivan("goRecepti"));
+    }
+
+    [Fact]
     public void Skip_TapNaPozadinuINazadOtvarajuKuhinju()
     {
         K("tap PlanePocetak", "wait 0.5", "tap PlayBtn", "wait 3", "tap PlanePocetak");

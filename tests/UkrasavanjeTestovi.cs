@@ -102,7 +102,7 @@ public class UkrasavanjeTestovi : Igra
         K("tap Ploca", "tap Ploca");
         Assert.Equal(3, UkrasiNaTorti().Length);
         K("tap PolicaLeva/L4");
-        Assert.Single(UkrasiNaTorti());
+        Assert.Equal(2, UkrasiNaTorti().Length);
         string ispis = K("tap PolicaDesna/D3", "wait 0.5");
         Assert.Contains("playing", K("show za_random"));
         Assert.Equal(0, PolicaMenu.rndCount);

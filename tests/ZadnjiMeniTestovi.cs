@@ -50,4 +50,14 @@ public class ZadnjiMeniTestovi : Igra
         Assert.False(Aktivan("goMenuZadnji"));
         Assert.Equal("Kuhinja", Tekstura("Background"));
     }
+
+    [Fact]
+    public void Vila_TapNaMeniPonovoBroji20Sekundi()
+    {
+        K("wait 15", "tap Dugme1", "wait 10");
+        Assert.True(Aktivan("goMenuZadnji"));
+        K("wait 13");
+        Assert.True(Aktivan("goRecepti"));
+        Assert.False(Aktivan("goMenuZadnji"));
+    }
 }

@@ -134,6 +134,7 @@ namespace UnityEngine
         internal bool probudjen, startovan;
 
         public Coroutine StartCoroutine(IEnumerator routine) { return Motor.PokreniKorutinu(this, routine); }
+        public void StopCoroutine(Coroutine routine) { if (routine != null) routine.zivi = false; }
         public static void print(object message) { Debug.Log(message); }
 
         internal override Component Kloniraj(GameObject novi)
