@@ -204,7 +204,7 @@ public static class Scena
         jezici.Prevod = Enumerable.Range(0, 16).Select(i => i == 4 ? K<TextMesh>(skipTekst) : K<TextMesh>(O("Prevod" + i, goJezici, 0, 0, 0, 1, 1, 1, true, T))).ToArray();
         jezici.TexturePrevod = new[] { menuPloca[1], menuPloca[4], menuExit, startAgainVestica }.Concat(dugmiciKraj).Concat(new[] { getJar[0] }).ToArray();
 
-        O("Adtools_3", true, typeof(Adtools_3));
+        O("AD_tools", true, typeof(AD_tools));
 
         Pocetak pocetak = O("Pocetak", true, typeof(Pocetak)).GetComponent<Pocetak>();
         pocetak.kamera = kamera; pocetak.CameraCrna = kameraCrna; pocetak.za_intro = zaIntro; pocetak.za_naratora = zaNaratora;

@@ -1,8 +1,9 @@
 using UnityEngine;
 	
 /// <summary>
-/// Holds no members; it attaches to a GameObject as an empty component.
+/// Ads, reward videos and Flurry events, reached through the Android activity. The members are
+/// in AD_tools.Reklame.cs.
 /// </summary>
-public class AD_tools : MonoBehaviour {
+public partial class AD_tools : MonoBehaviour {
 	
 }

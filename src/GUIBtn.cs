@@ -192,7 +192,7 @@ public class GUIBtn : MonoBehaviour
 		
 		testStyle.wordWrap = true;
 		testStyle.alignment = TextAnchor.MiddleCenter;
-		Adtools_3.HideBanner();
+		AD_tools.HideBanner();
 
 
 	}
@@ -235,7 +235,7 @@ public class GUIBtn : MonoBehaviour
         yield return new WaitForSeconds(kamera.GetComponent<Animation>()["ZoomIn"].length + 0.1f);
 
         Debug.Log("Prikazi baner");
-		Adtools_3.ShowBanner();
+		AD_tools.ShowBanner();
 	}
 	
 	/// <summary>
@@ -254,7 +254,7 @@ public class GUIBtn : MonoBehaviour
 
 		kamera.GetComponent<Animation>()["ZoomIn"].speed = 1;
 		kamera.GetComponent<Animation>().Play("ZoomIn");
-		Adtools_3.ShowBanner();
+		AD_tools.ShowBanner();
 		
 		Jezici.deo_igre = 3;
 			Debug.Log("deo_igre=3");
@@ -419,7 +419,7 @@ public class GUIBtn : MonoBehaviour
 		{
 			RemCom = string.Empty;
 			Debug.Log("Prikazi baner");
-			Adtools_3.ShowBanner();
+			AD_tools.ShowBanner();
 			kamera.GetComponent<Animation>().Play("ZoomIn");
 			goRecepti.SetActive(true);
 			SkipBtn.SetActive(false);
@@ -527,7 +527,7 @@ public class GUIBtn : MonoBehaviour
 						Time.timeScale = 1;
 						if(soundOn) AudioListener.volume = 0.9f;
 						showMoreGui = false;	
-						Adtools_3.HideBanner();
+						AD_tools.HideBanner();
 						// The restart runs on the next Update through the "PlayAgain" command, not
 						// on this frame.
 						RemCom = "PlayAgain";	
@@ -541,7 +541,7 @@ public class GUIBtn : MonoBehaviour
 						AudioListener.volume = 0.9f;
 						StartCoroutine(Dogadjaj("3",""));
 						TouchTorta.RemCom = "reload";
-						Adtools_3.HideBanner();
+						AD_tools.HideBanner();
 						// Reloads the "Kuhinja" scene. The static counters are reset afterwards,
 						// and being static, they survive the load.
 						Application.LoadLevel("Kuhinja");

@@ -325,7 +325,7 @@ public class Intro : MonoBehaviour {
 
                     PlanePocetak.SetActive(false);
 					Debug.Log("Prikazi banner PlanePocetak2");
-					Adtools_3.ShowBanner();
+					AD_tools.ShowBanner();
 
                     kamera.SendMessage("Preskoci");
                 }

@@ -133,7 +133,7 @@ public class Kuhinja : MonoBehaviour {
     /// from that point and not from the click.
     /// </summary>
     IEnumerator PokreniTajmer() {
-        Adtools_3.HideBanner();
+        AD_tools.HideBanner();
         yield return new WaitForSeconds(0.5f);
         timStart = true;
     }
@@ -261,7 +261,7 @@ public class Kuhinja : MonoBehaviour {
         yield return new WaitForSeconds(Vestica.GetComponent<Animation>()["ZatamniVesticu"].length);
         Vestica.SetActive(false);
         za_vesticu.Stop();
-        Adtools_3.showInterstitial("Ulaz");
+        AD_tools.showInterstitial("Ulaz");
 
         yield return new WaitForSeconds(1.5f);
         StartAgainVestica.SetActive(true);
@@ -598,7 +598,7 @@ public class Kuhinja : MonoBehaviour {
         // A raycast miss leaves hit.transform null, which matches none of the checks below.
         if (Input.GetMouseButtonDown(0)) {
 
-            Adtools_3.DaLiImaVideo();
+            AD_tools.DaLiImaVideo();
 
             Ray rac = kamera.ScreenPointToRay(Input.mousePosition);
             RaycastHit hit;
@@ -616,8 +616,8 @@ public class Kuhinja : MonoBehaviour {
                     // "TortaN/" and "Pozadine/pozadina-N" resource paths.
                     if (Jezici.OtkljucaneTorte[i] == true)
                         {
-                            Adtools_3.HideBanner();
-                            Adtools_3.showInterstitial("Torta");
+                            AD_tools.HideBanner();
+                            AD_tools.showInterstitial("Torta");
                             PromeniTortu = i + 1;
                             strPromeniTortu = "Torta" + (i + 1) + "/";
                             strPromeniPozadinu = "Pozadine/pozadina-" + (i + 1);
@@ -647,7 +647,7 @@ public class Kuhinja : MonoBehaviour {
                             brojTorte = i + 1;
                             // Without a reward video, the dialog has only a centred "Ok" button.
                             // Otherwise it offers Yes and No side by side.
-                            if (!Adtools_3.imaRewardVideo)
+                            if (!AD_tools.imaRewardVideo)
                             {
                                 pitalicaVideo.transform.Find("Watch").GetComponent<TextMesh>().text = "No video!";
                                 pitalicaVideo.transform.Find("Yes").gameObject.SetActive(false);
@@ -674,7 +674,7 @@ public class Kuhinja : MonoBehaviour {
                 GUIBtn.RemCom = "PlayAgain";     
                 TrenutnaA = 0;
                 DeloviNaS = 0;
-                Adtools_3.HideBanner();
+                AD_tools.HideBanner();
                 StartAgainVestica.SetActive(false);
             }
 
@@ -684,10 +684,10 @@ public class Kuhinja : MonoBehaviour {
             {
                 Debug.Log("Pritisnuto YES");
                 pitalicaVideo.SetActive(false);
-                Adtools_3.PrikaziRewardVideo();
+                AD_tools.PrikaziRewardVideo();
                 // Only a flag already set when PrikaziRewardVideo returns starts the cake here;
                 // the check is not repeated later.
-                if (Adtools_3.odgledanVideo)
+                if (AD_tools.odgledanVideo)
                 {
                     Debug.Log("Pokreni samo jednom tortu broj: "+ brojTorte);
                     PromeniTortu = brojTorte;
@@ -705,7 +705,7 @@ public class Kuhinja : MonoBehaviour {
                     StartCoroutine(PokreniTajmer());
                     GUIBtn.showMoreGui = false;
                 }
-                Adtools_3.HideBanner();
+                AD_tools.HideBanner();
             }
 
             if (hit.transform == pitalicaVideo.transform.FindChild("No"))

@@ -29,7 +29,7 @@ public class Pocetak : MonoBehaviour
 	{
 		PozadinaINTRO.transform.GetComponent<Renderer> ().material.mainTextureScale = new Vector2(0.25f, 0f);
 		PozadinaINTRO.transform.GetComponent<Renderer> ().material.mainTextureOffset = new Vector2(0, 0);
-		Adtools_3.HideBanner ();
+		AD_tools.HideBanner ();
 		// cb_jednom is reset to 0 every time this scene starts.
 		PlayerPrefs.SetInt ("cb_jednom", 0);
 		// Phase 0 is the intro, and only then does tapping PlanePocetak fast-forward it.

@@ -374,7 +374,7 @@ public class PolicaMenu : MonoBehaviour {
 					if( hit.transform == PolicaDesna[3].transform )  
 					{
 						// Reklame
-						Adtools_3.showInterstitial("Finish");			
+						AD_tools.showInterstitial("Finish");			
 						
 						StartCoroutine(Dogadjaj("30", "finish"));
 						

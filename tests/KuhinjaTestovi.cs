@@ -37,7 +37,7 @@ public class KuhinjaTestovi : Igra
     public void ZakljucanaTorta_OdgledanVideoPokreceJednom()
     {
         UKuhinju();
-        Adtools_3 reklame = N("Adtools_3").GetComponent<Adtools_3>();
+        AD_tools reklame = N("AD_tools").GetComponent<AD_tools>();
         reklame.OnAdAvailabilityChange(true, "videoRevard");
         reklame.UpdateCurrencyText(true, "", 1);
         K("tap Recept2");

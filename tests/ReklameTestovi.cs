@@ -30,9 +30,9 @@ public class ReklameTestovi : Igra
     [Fact]
     public void Reklame_VideoZaustavljaIVracaVreme()
     {
-        N("Adtools_3").SendMessage("OnVideoStarted");
+        N("AD_tools").SendMessage("OnVideoStarted");
         Assert.Equal(0f, Time.timeScale);
-        N("Adtools_3").SendMessage("OnVideoFinished", true);
+        N("AD_tools").SendMessage("OnVideoFinished", true);
         Assert.Equal(1f, Time.timeScale);
     }
 

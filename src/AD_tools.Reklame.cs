@@ -3,7 +3,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.Security.Policy;
 using System;
 
-public class Adtools_3 : MonoBehaviour {
+public partial class AD_tools : MonoBehaviour {
 
   
     public static bool prikazan_splash_intetstitial = false;
@@ -161,7 +161,7 @@ public class Adtools_3 : MonoBehaviour {
                 if (iCounterCBLogicPU % 2 == 0)
                 {
                     Debug.Log("Chartboost - OnResume");
-                    Adtools_3.showInterstitial("OnResume");
+                    AD_tools.showInterstitial("OnResume");
                 }
         }
         else
