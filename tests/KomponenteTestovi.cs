@@ -68,11 +68,11 @@ public class KomponenteTestovi : Igra
     }
 
     [Fact]
-    public void Blabla_DugmeOtvaraLink()
+    public void DugmeLink_DugmeOtvaraLink()
     {
         Scena(() =>
         {
-            blabla b = new GameObject("blabla").AddComponent<blabla>();
+            DugmeLink b = new GameObject("DugmeLink").AddComponent<DugmeLink>();
             b.kamera = kamera;
             b.Dugme = Dugme("Dugme", 0);
         });

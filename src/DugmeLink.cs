@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class blabla : MonoBehaviour 
+public class DugmeLink : MonoBehaviour 
 {
 	
 	public Texture2D Recepti;
