@@ -97,11 +97,10 @@ public class DeloviKlik : MonoBehaviour {
 			}
   			
 		    // RemComNum picks the category 0..6 in the same order as DugmiciCount; a value outside
-		    // 0..6 would throw on numRandom[num].
-		    int num = RemComNum;
+		    // 0..6 would throw on numRandom[RemComNum].
 			// Random.Range with ints excludes the upper bound, so the pick is 0..Length-1; for an
 			// empty array Range(0,0) returns 0, which matches no button.
-			numRandom[num] = UnityEngine.Random.Range(0, DugmiciCount(num));
+			numRandom[RemComNum] = UnityEngine.Random.Range(0, DugmiciCount(RemComNum));
 			
 			fRandom = true;
 		}
@@ -529,7 +528,7 @@ public class DeloviKlik : MonoBehaviour {
 							PolicaLeva.SetActive(true);
 							PolicaDesna.SetActive(true);
 							
-							SlikaNaPolici.transform.gameObject.GetComponent<Renderer>().material.mainTexture = x;
+							SlikaNaPolici.GetComponent<Renderer>().material.mainTexture = x;
 							
 							break;
 						
@@ -543,7 +542,7 @@ public class DeloviKlik : MonoBehaviour {
 							PolicaLeva.SetActive(true);
 							PolicaDesna.SetActive(true);
 							
-							SlikaNaPolici.transform.gameObject.GetComponent<Renderer>().material.mainTexture = x1;
+							SlikaNaPolici.GetComponent<Renderer>().material.mainTexture = x1;
 							break;
 							case "Torta3/":
 							Texture x2 = Resources.Load(putanja+"drvece"+"-"+(i+1)) as Texture;
@@ -555,7 +554,7 @@ public class DeloviKlik : MonoBehaviour {
 							PolicaLeva.SetActive(true);
 							PolicaDesna.SetActive(true);
 							
-							SlikaNaPolici.transform.gameObject.GetComponent<Renderer>().material.mainTexture = x2;
+							SlikaNaPolici.GetComponent<Renderer>().material.mainTexture = x2;
 							
 							
 							break;
@@ -569,7 +568,7 @@ public class DeloviKlik : MonoBehaviour {
 							PolicaLeva.SetActive(true);
 							PolicaDesna.SetActive(true);
 							
-							SlikaNaPolici.transform.gameObject.GetComponent<Renderer>().material.mainTexture = x3;
+							SlikaNaPolici.GetComponent<Renderer>().material.mainTexture = x3;
 							break;
 							case "Torta5/":
 							Texture x4 = Resources.Load(putanja+"drvece"+"-"+(i+1)) as Texture;
@@ -581,7 +580,7 @@ public class DeloviKlik : MonoBehaviour {
 							PolicaLeva.SetActive(true);
 							PolicaDesna.SetActive(true);
 							
-							SlikaNaPolici.transform.gameObject.GetComponent<Renderer>().material.mainTexture = x4;
+							SlikaNaPolici.GetComponent<Renderer>().material.mainTexture = x4;
 
 							break;
 							case "Torta6/":
@@ -594,7 +593,7 @@ public class DeloviKlik : MonoBehaviour {
 							PolicaLeva.SetActive(true);
 							PolicaDesna.SetActive(true);
 							
-							SlikaNaPolici.transform.gameObject.GetComponent<Renderer>().material.mainTexture = x5;
+							SlikaNaPolici.GetComponent<Renderer>().material.mainTexture = x5;
 							break;
 						}
 						Recepti.SendMessage("Strelica",Kuhinja.trenutnaStrelica);
@@ -620,7 +619,7 @@ public class DeloviKlik : MonoBehaviour {
 						PolicaLeva.SetActive(true);
 						PolicaDesna.SetActive(true);
 						
-						SlikaNaPolici.transform.gameObject.GetComponent<Renderer>().material.mainTexture = x;
+						SlikaNaPolici.GetComponent<Renderer>().material.mainTexture = x;
 						
 						Recepti.SendMessage("Strelica",Kuhinja.trenutnaStrelica);
 					}			
@@ -642,7 +641,7 @@ public class DeloviKlik : MonoBehaviour {
 						PolicaLeva.SetActive(true);
 						PolicaDesna.SetActive(true);
 						
-						SlikaNaPolici.transform.gameObject.GetComponent<Renderer>().material.mainTexture = x;
+						SlikaNaPolici.GetComponent<Renderer>().material.mainTexture = x;
 						
 						Recepti.SendMessage("Strelica",Kuhinja.trenutnaStrelica);
 					}		

@@ -442,7 +442,7 @@ public class GUIBtn : MonoBehaviour
 			if (Physics.Raycast (ray, out hit) && showMoreJezik == true)
 			{
 
-				if (hit.transform == MenuZastave.transform.GetChild(0).gameObject.transform)
+				if (hit.transform == MenuZastave.transform.GetChild(0))
 				{
 					MenuZastave.SetActive(false);
 					showMoreJezik = false;
@@ -472,13 +472,13 @@ public class GUIBtn : MonoBehaviour
 			
 			// Reads hit even when the raycast above missed or was skipped, so it may be the
 			// default value. In that case hit.transform is null and does not match.
-			if (hit.transform == MenuExit.transform.Find("YesExit").transform)
+			if (hit.transform == MenuExit.transform.Find("YesExit"))
 			{
 				Debug.Log("Izadji!");
 				Application.Quit ();
 			}
 			
-			if (hit.transform == MenuExit.transform.Find("NoExit").transform)
+			if (hit.transform == MenuExit.transform.Find("NoExit"))
 			{
 				MenuExit.SetActive(false);
 				Recetp5.GetComponent<BoxCollider>().enabled = true;
@@ -584,7 +584,7 @@ public class GUIBtn : MonoBehaviour
 			{
 				Intro.prikazi_text = false;
 				
-				if (SkipBtn.gameObject.active == true)
+				if (SkipBtn.active == true)
 				{
 					SkipBtn.SendMessage("ObrisiTekst");
 				}

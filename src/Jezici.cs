@@ -31,7 +31,7 @@ public class Jezici : MonoBehaviour
 			{
 				using (AndroidJavaObject obj_Activity = cls_UnityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
 				{
-					obj_Activity.Call("Dogadjaj", new object[] { dog, dog2 });
+					obj_Activity.Call("Dogadjaj", dog, dog2);
 				}
 			}
 		}
@@ -52,7 +52,7 @@ public class Jezici : MonoBehaviour
 	private void Start()
 	{
 		initUslovOtkljucavanja();
-		base.StartCoroutine(Dogadjaj("0", string.Empty));
+		StartCoroutine(Dogadjaj("0", string.Empty));
 	}
 
 	private void Update()
@@ -60,7 +60,7 @@ public class Jezici : MonoBehaviour
 		if (RemCom.Equals("Lokalizuj"))
 		{
 			RemCom = string.Empty;
-			base.StartCoroutine(ieLokalizuj(RemComInt));
+			StartCoroutine(ieLokalizuj(RemComInt));
 		}
 	}
 
@@ -274,36 +274,34 @@ public class Jezici : MonoBehaviour
 
 	public void LokalizujTexture(int n)
 	{
-		base.StartCoroutine(zamenitexture(n));
+		StartCoroutine(zamenitexture(n));
 	}
 
 	private IEnumerator zamenitexture(int n)
 	{
 		yield return new WaitForSeconds(0.1f);
-		int jezik = n;
-		if (jezik == 19)
+		if (n == 19)
 		{
 			Texture mainTexture = Resources.Load("Dugmici/th_start-again") as Texture;
 			this.TexturePrevod[0].GetComponent<Renderer>().material.mainTexture = mainTexture;
-			mainTexture = (Resources.Load("Dugmici/th_reload") as Texture);
+			mainTexture = Resources.Load("Dugmici/th_reload") as Texture;
 			this.TexturePrevod[1].GetComponent<Renderer>().material.mainTexture = mainTexture;
-			mainTexture = (Resources.Load("Dugmici/th_exit") as Texture);
+			mainTexture = Resources.Load("Dugmici/th_exit") as Texture;
 			this.TexturePrevod[2].GetComponent<Renderer>().material.mainTexture = mainTexture;
-			mainTexture = (Resources.Load("Dugmici/th_start-again-big") as Texture);
+			mainTexture = Resources.Load("Dugmici/th_start-again-big") as Texture;
 			this.TexturePrevod[3].GetComponent<Renderer>().material.mainTexture = mainTexture;
-			mainTexture = (Resources.Load("Dugmici/th_save-image") as Texture);
+			mainTexture = Resources.Load("Dugmici/th_save-image") as Texture;
 			this.TexturePrevod[4].GetComponent<Renderer>().material.mainTexture = mainTexture;
-			mainTexture = (Resources.Load("Dugmici/th_set-as-wall") as Texture);
+			mainTexture = Resources.Load("Dugmici/th_set-as-wall") as Texture;
 			this.TexturePrevod[5].GetComponent<Renderer>().material.mainTexture = mainTexture;
-			mainTexture = (Resources.Load("Dugmici/th_share") as Texture);
+			mainTexture = Resources.Load("Dugmici/th_share") as Texture;
 			this.TexturePrevod[6].GetComponent<Renderer>().material.mainTexture = mainTexture;
-			mainTexture = (Resources.Load("Dugmici/th_share-fb") as Texture);
+			mainTexture = Resources.Load("Dugmici/th_share-fb") as Texture;
 			this.TexturePrevod[7].GetComponent<Renderer>().material.mainTexture = mainTexture;
-			mainTexture = (Resources.Load("Dugmici/th_more-games") as Texture);
+			mainTexture = Resources.Load("Dugmici/th_more-games") as Texture;
 			this.TexturePrevod[8].GetComponent<Renderer>().material.mainTexture = mainTexture;
-			mainTexture = (Resources.Load("Dugmici/GetJarTraka") as Texture);
+			mainTexture = Resources.Load("Dugmici/GetJarTraka") as Texture;
 			this.TexturePrevod[9].GetComponent<Renderer>().material.mainTexture = mainTexture;
-			mainTexture = null;
 		}
 	}
 
@@ -313,17 +311,16 @@ public class Jezici : MonoBehaviour
 		this.TexturePrevod[0].GetComponent<Renderer>().material.mainTexture = mainTexture;
 		this.TexturePrevod[1].GetComponent<Renderer>().material.mainTexture = mainTexture;
 		this.TexturePrevod[2].GetComponent<Renderer>().material.mainTexture = mainTexture;
-		mainTexture = (Resources.Load("Dugmici/DugmiciPrazni/empty-big") as Texture);
+		mainTexture = Resources.Load("Dugmici/DugmiciPrazni/empty-big") as Texture;
 		this.TexturePrevod[3].GetComponent<Renderer>().material.mainTexture = mainTexture;
-		mainTexture = (Resources.Load("Dugmici/DugmiciPrazni/DugmeZadnje") as Texture);
+		mainTexture = Resources.Load("Dugmici/DugmiciPrazni/DugmeZadnje") as Texture;
 		this.TexturePrevod[4].GetComponent<Renderer>().material.mainTexture = mainTexture;
 		this.TexturePrevod[5].GetComponent<Renderer>().material.mainTexture = mainTexture;
 		this.TexturePrevod[6].GetComponent<Renderer>().material.mainTexture = mainTexture;
 		this.TexturePrevod[7].GetComponent<Renderer>().material.mainTexture = mainTexture;
 		this.TexturePrevod[8].GetComponent<Renderer>().material.mainTexture = mainTexture;
-		mainTexture = (Resources.Load("Dugmici/DugmiciPrazni/GetJarTraka") as Texture);
+		mainTexture = Resources.Load("Dugmici/DugmiciPrazni/GetJarTraka") as Texture;
 		this.TexturePrevod[9].GetComponent<Renderer>().material.mainTexture = mainTexture;
-		mainTexture = null;
 	}
 
 	public void Lokalizuj(int n)

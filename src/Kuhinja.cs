@@ -652,7 +652,7 @@ public class Kuhinja : MonoBehaviour {
                                 pitalicaVideo.transform.Find("Watch").GetComponent<TextMesh>().text = "No video!";
                                 pitalicaVideo.transform.Find("Yes").gameObject.SetActive(false);
                                 pitalicaVideo.transform.Find("No/No").GetComponent<TextMesh>().text = "Ok";
-                                pitalicaVideo.transform.Find("No").transform.localPosition = new Vector3(0f, 0.1f, -2.27f);
+                                pitalicaVideo.transform.Find("No").localPosition = new Vector3(0f, 0.1f, -2.27f);
 
                         }
                             else
@@ -660,7 +660,7 @@ public class Kuhinja : MonoBehaviour {
                                 pitalicaVideo.transform.Find("Watch").GetComponent<TextMesh>().text = "Watch video \nand play once!";
                                 pitalicaVideo.transform.Find("Yes").gameObject.SetActive(true);
                                 pitalicaVideo.transform.Find("No/No").GetComponent<TextMesh>().text = "No";
-                                pitalicaVideo.transform.Find("No").transform.localPosition = new Vector3(1.5f, 0.1f, -2.27f);
+                                pitalicaVideo.transform.Find("No").localPosition = new Vector3(1.5f, 0.1f, -2.27f);
                             }
 
                             pitalicaVideo.SetActive(true);

@@ -151,17 +151,17 @@ public class MenuKuhinja : MonoBehaviour
                             // so only a single cake and layer remain visible.
                             for (int j = 0; j < 6; j++)
                             {
-                                TorteC[j].transform.gameObject.SetActive(false);
+                                TorteC[j].SetActive(false);
                                 for (var k = 0; k < 7; k++)
                                 {
-                                    test[j].data[k].transform.gameObject.SetActive(false);
+                                    test[j].data[k].SetActive(false);
                                 }
                             }
 
                             
                             // PromeniTortu is 1-based, so it must be between 1 and 6 here.
-                            TorteC[Kuhinja.PromeniTortu - 1].transform.gameObject.SetActive(true);
-                            test[Kuhinja.PromeniTortu - 1].data[i].transform.gameObject.SetActive(true);
+                            TorteC[Kuhinja.PromeniTortu - 1].SetActive(true);
+                            test[Kuhinja.PromeniTortu - 1].data[i].SetActive(true);
 
                             if (!fRandom)
                             {

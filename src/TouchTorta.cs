@@ -20,7 +20,7 @@ public class TouchTorta : MonoBehaviour {
 	/// Placed decorations in placement order; undo always removes from the end, and "fin" reparents
 	/// every entry to the cake.
 	/// </summary>
-	public static System.Collections.ArrayList UnduTouch;
+	public static ArrayList UnduTouch;
 	public int UnduTouchBr;
 	
 	//deo grupe V150
@@ -77,7 +77,7 @@ public class TouchTorta : MonoBehaviour {
     /// </summary>
     void Start() {
     
-    	UnduTouch = new System.Collections.ArrayList();
+    	UnduTouch = new ArrayList();
  		
 		SelDeo = -1;
 		TouchDelovi = "";
@@ -338,7 +338,7 @@ public class TouchTorta : MonoBehaviour {
                 				mats[0].mainTexture=texturem;
                 				
                 				Kuhinja.trenutnaStrelica++;
-								Recepti.SendMessage("Strelica", (object)Kuhinja.trenutnaStrelica);
+								Recepti.SendMessage("Strelica", Kuhinja.trenutnaStrelica);
 	
                 				} else {
                 				mats[0].mainTexture=texturee;
@@ -350,12 +350,12 @@ public class TouchTorta : MonoBehaviour {
 				else { 
 					if(hitO.transform == Ploca.transform) {
 					
-						if (Menu2.gameObject.activeSelf == false) {
+						if (Menu2.activeSelf == false) {
 						
 							if (Kuhinja.trenutniKrug[Kuhinja.trenutnaStrelica-1] == 12 || Kuhinja.trenutnaStrelica > 17){
-								Recepti.SendMessage("Strelica", (object)18);
+								Recepti.SendMessage("Strelica", 18);
 								Kuhinja.trenutnaStrelica++;
-								Recepti.SendMessage("Strelica", (object)Kuhinja.trenutnaStrelica);
+								Recepti.SendMessage("Strelica", Kuhinja.trenutnaStrelica);
 							}
 													
 							cp = Input.touchCount;								
@@ -371,7 +371,7 @@ public class TouchTorta : MonoBehaviour {
 									case 4: tmpObj = pfV512; break;
 								}
 						
-								fingerPos = (Vector3)Input.mousePosition;
+								fingerPos = Input.mousePosition;
 			        			xp = fingerPos.x;
 			        			yp = fingerPos.y;
 			        			

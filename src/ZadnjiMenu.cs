@@ -32,7 +32,7 @@ public class ZadnjiMenu : MonoBehaviour {
     /// Reports an event to the Android activity one frame later; skipped in the editor, where no
     /// Java activity exists.
     /// </summary>
-    static System.Collections.IEnumerator Dogadjaj(string dog, string dog2) {
+    static IEnumerator Dogadjaj(string dog, string dog2) {
 		yield return new WaitForSeconds(0.01f);
 		if (!Application.isEditor) {
 			using(AndroidJavaClass cls_UnityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer")) {
