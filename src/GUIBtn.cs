@@ -86,7 +86,7 @@ public class GUIBtn : MonoBehaviour
 	public GameObject Recetp5;
 	public GameObject INTRO;
 
-	private GUIStyle testStyle = new GUIStyle();
+	private GUIStyle textStyle = new GUIStyle();
 
 	/// <summary>
 	/// Runs after a 0.01 s delay, so the native call lands on a later frame than the one that
@@ -181,17 +181,17 @@ public class GUIBtn : MonoBehaviour
         visina = Screen.height;
 		if (sirina > 1280)
 		{
-			testStyle.fontSize = 16;
+			textStyle.fontSize = 16;
 		}
 		else
 		{
-			testStyle.fontSize = 16;
+			textStyle.fontSize = 16;
 		}
 		       
-        testStyle.normal.textColor = Color.white;
+        textStyle.normal.textColor = Color.white;
 		
-		testStyle.wordWrap = true;
-		testStyle.alignment = TextAnchor.MiddleCenter;
+		textStyle.wordWrap = true;
+		textStyle.alignment = TextAnchor.MiddleCenter;
 		AD_tools.HideBanner();
 
 
@@ -630,7 +630,7 @@ public class GUIBtn : MonoBehaviour
 				f_showMoreGui = showMoreGui;
 			}
 			
-			if (GUI.Button(new Rect(Screen.width-x,0,x,y), menu, testStyle))
+			if (GUI.Button(new Rect(Screen.width-x,0,x,y), menu, textStyle))
 			{
 				showMoreGui = !showMoreGui;
 				showMoreJezik = false;
@@ -703,7 +703,7 @@ public class GUIBtn : MonoBehaviour
 		{
 			// The second button, one row below the menu button, only appears while sysPAUSED is
 			// set, and clicking it resumes the game.
-			if (GUI.Button(new Rect(Screen.width - x,y+2,x,y), menuPlay, testStyle))
+			if (GUI.Button(new Rect(Screen.width - x,y+2,x,y), menuPlay, textStyle))
 			{
 				sysPAUSED = !sysPAUSED;
 				if (sysPAUSED)

@@ -160,7 +160,7 @@ public class Kuhinja : MonoBehaviour {
             // A remaining count of zero or less shows empty text and leaves the picture hidden.
             if (Jezici.PreostaloZaTortu[i] > 0)
             {
-                ttmp.text = "x" + Jezici.PreostaloZaTortu[i].ToString() + "";
+                ttmp.text = "x" + Jezici.PreostaloZaTortu[i].ToString();
                 KatanacSlicica[i].SetActive(true);
             }
             else
@@ -364,9 +364,9 @@ public class Kuhinja : MonoBehaviour {
                 // Runs backwards so RemoveAt(i) never shifts an item that is still to be
                 // destroyed.
                 for (int i = TouchTorta.UnduTouch.Count - 1; i > -1; i--) {
-                    GameObject Ununi = (GameObject)TouchTorta.UnduTouch[i];
+                    GameObject deo = (GameObject)TouchTorta.UnduTouch[i];
                     Debug.Log("undoAll:" + i);
-                    Destroy(Ununi);
+                    Destroy(deo);
                     TouchTorta.UnduTouch.RemoveAt(i);
                 }
             }
